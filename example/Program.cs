@@ -49,7 +49,7 @@ namespace Example
         public static void Main(String[] args)
         {
             String tagName = args.Length > 0 ? args[0] : "T1";
-            var tag = CreateTags().First(t => t._Name.Split('/').Last() == tagName);
+            var tag = CreateTags().First(t => (String)t.GetMember(".Name").Value == tagName);
             var document = CreateDocument();
             var screen = new ScrSetTagStringDTParameters();
             screen.Document = document;
