@@ -413,7 +413,7 @@ namespace SmartView.CustomLogic
                 // becomes "T1.Quality". An unknown screen tag name makes getScreenTag return null,
                 // and the resulting exception ends up in the catch below as a null result.
                 var resultTagName =
-                    getScreenTag(strArr[0].Replace('#'.ToString(), "")).
+                    getScreenTag(strArr[0].Replace("#", "")).
                         _Name.Split('/').Last();
 
                 if (strArr.Length > 1)
@@ -867,7 +867,7 @@ namespace SmartView.CustomLogic
         {
             // The property path is the tag name plus the member. For example, "T1" becomes
             // "T1.InitialValue". The text is written as a string with no validation.
-            SVTags.ChangeTagProperty((String)(this.Tag.GetMember(".Name").Value + ".InitialValue"), this.TextBox3.Text);
+            SVTags.ChangeTagProperty(this.Tag.GetMember(".Name").Value + ".InitialValue", this.TextBox3.Text);
         }
 
         public ITagProperty[] GetTags874f0441_6312_4479_a746_ca66d03a632a()
@@ -949,7 +949,7 @@ namespace SmartView.CustomLogic
         public void Button8_MouseUp(ILogicalUnit sender)
         {
             // Writes the current checkbox state to "<name>.RetentiveValue".
-            SVTags.ChangeTagProperty((String)(this.Tag.GetMember(".Name").Value + ".RetentiveValue"), this.CheckBox1.IsChecked);
+            SVTags.ChangeTagProperty(this.Tag.GetMember(".Name").Value + ".RetentiveValue", this.CheckBox1.IsChecked);
         }
 
         public ITagProperty[] GetTags7f29409c_971a_4940_96c0_3b5a5e148074()
@@ -975,7 +975,7 @@ namespace SmartView.CustomLogic
         public void Button10_MouseUp(ILogicalUnit sender)
         {
             // The description text is written verbatim, including an empty string.
-            SVTags.ChangeTagProperty((String)(this.Tag.GetMember(".Name").Value + ".Description"), this.TextBox5.Text);
+            SVTags.ChangeTagProperty(this.Tag.GetMember(".Name").Value + ".Description", this.TextBox5.Text);
         }
 
         public ITagProperty[] GetTags64a4f1dc_6ecf_4ecf_b21a_0a67c9a840f8()
@@ -1002,7 +1002,7 @@ namespace SmartView.CustomLogic
         {
             // Writes the combo box position as the access code. This depends on the same item
             // ordering that OnOpenLogic uses.
-            SVTags.ChangeTagProperty((String)(this.Tag.GetMember(".Name").Value + ".OpcAccess"), (Int32)this.ComboBox1.SelectedIndex);
+            SVTags.ChangeTagProperty(this.Tag.GetMember(".Name").Value + ".OpcAccess", this.ComboBox1.SelectedIndex);
         }
 
         public ITagProperty[] GetTags41fa95fa_6f42_4841_8b2e_c432117e231a()
@@ -1029,12 +1029,12 @@ namespace SmartView.CustomLogic
         {
             // Builds the "<name>.Quality" path first, so a failing conversion on the next line
             // leaves the tag untouched.
-            String tagStr = (String)(this.Tag.GetMember(".Name").Value + ".Quality");
+            String tagStr = this.Tag.GetMember(".Name").Value + ".Quality";
             // The Quality text must be an integer. Convert.ToInt32 returns 0 for null, throws
             // FormatException for non-numeric text such as "Good", and throws OverflowException
             // beyond Int32 range. Note that OnOpenLogic reads Quality as a string, while this
             // handler writes it as an integer.
-            Int32 val = Convert.ToInt32((String)this.TextBox7.Text);
+            Int32 val = Convert.ToInt32(this.TextBox7.Text);
             SVTags.ChangeTagProperty(tagStr, val);
         }
 
