@@ -573,7 +573,6 @@ namespace SmartView.CustomLogic
             // Clearing the shared static window affects other open instances of this screen as
             // well.
             m_oWindow = null;
-            return;
         }
 
         public void OnOpenLogic(ILogicalUnit sender)
@@ -596,8 +595,7 @@ namespace SmartView.CustomLogic
 
         public ITagProperty[] GetTagscaa24176_6756_49f6_a807_1ff61246a3e9()
         {
-            ITagProperty[] a_Tags = new ITagProperty[0];
-            return a_Tags;
+            return new ITagProperty[0];
         }
 
         /// <summary>
@@ -646,13 +644,12 @@ namespace SmartView.CustomLogic
 
         public ITagProperty[] GetTags6f82b0c6_fb09_4024_b6be_4ef4a5e950b3(Object param)
         {
-            ITagProperty[] a_Tags = new ITagProperty[0];
-            return a_Tags;
+            return new ITagProperty[0];
         }
 
         public ITagProperty[] GetScreenTags6f82b0c6_fb09_4024_b6be_4ef4a5e950b3(Object param)
         {
-            ITagProperty[] a_Tags = new ITagProperty[0]; return a_Tags;
+            return new ITagProperty[0];
         }
 
         public Object Func____44d875f4_b362_43da_8c0d_b18e9b7f16d0(ITagProperty[] Dynamic_Tag_Var_For_Script, Object val, Int32 index)
@@ -662,13 +659,12 @@ namespace SmartView.CustomLogic
 
         public ITagProperty[] GetTags44d875f4_b362_43da_8c0d_b18e9b7f16d0(Object param)
         {
-            ITagProperty[] a_Tags = new ITagProperty[0];
-            return a_Tags;
+            return new ITagProperty[0];
         }
 
         public ITagProperty[] GetScreenTags44d875f4_b362_43da_8c0d_b18e9b7f16d0(Object param)
         {
-            ITagProperty[] a_Tags = new ITagProperty[0]; return a_Tags;
+            return new ITagProperty[0];
         }
 
         public Object Func____90b07aa7_9001_4882_8217_05412aa1a259(ITagProperty[] Dynamic_Tag_Var_For_Script, Object val, Int32 index)
@@ -678,13 +674,12 @@ namespace SmartView.CustomLogic
 
         public ITagProperty[] GetTags90b07aa7_9001_4882_8217_05412aa1a259(Object param)
         {
-            ITagProperty[] a_Tags = new ITagProperty[0];
-            return a_Tags;
+            return new ITagProperty[0];
         }
 
         public ITagProperty[] GetScreenTags90b07aa7_9001_4882_8217_05412aa1a259(Object param)
         {
-            ITagProperty[] a_Tags = new ITagProperty[0]; return a_Tags;
+            return new ITagProperty[0];
         }
 
         public Object Func____63b3477c_e17b_426a_b02a_acd1850b396d(ITagProperty[] Dynamic_Tag_Var_For_Script, Object val, Int32 index)
@@ -694,13 +689,12 @@ namespace SmartView.CustomLogic
 
         public ITagProperty[] GetTags63b3477c_e17b_426a_b02a_acd1850b396d(Object param)
         {
-            ITagProperty[] a_Tags = new ITagProperty[0];
-            return a_Tags;
+            return new ITagProperty[0];
         }
 
         public ITagProperty[] GetScreenTags63b3477c_e17b_426a_b02a_acd1850b396d(Object param)
         {
-            ITagProperty[] a_Tags = new ITagProperty[0]; return a_Tags;
+            return new ITagProperty[0];
         }
 
         public Object Func____93163720_06e1_4cc3_a4b6_30b9a77ab7e1(ITagProperty[] Dynamic_Tag_Var_For_Script, Object val, Int32 index)
@@ -710,13 +704,12 @@ namespace SmartView.CustomLogic
 
         public ITagProperty[] GetTags93163720_06e1_4cc3_a4b6_30b9a77ab7e1(Object param)
         {
-            ITagProperty[] a_Tags = new ITagProperty[0];
-            return a_Tags;
+            return new ITagProperty[0];
         }
 
         public ITagProperty[] GetScreenTags93163720_06e1_4cc3_a4b6_30b9a77ab7e1(Object param)
         {
-            ITagProperty[] a_Tags = new ITagProperty[0]; return a_Tags;
+            return new ITagProperty[0];
         }
 
         public Object Func____48fbf512_356d_4c3f_9eef_26f4840cc234(ITagProperty[] Dynamic_Tag_Var_For_Script, Object val, Int32 index)
@@ -726,13 +719,12 @@ namespace SmartView.CustomLogic
 
         public ITagProperty[] GetTags48fbf512_356d_4c3f_9eef_26f4840cc234(Object param)
         {
-            ITagProperty[] a_Tags = new ITagProperty[0];
-            return a_Tags;
+            return new ITagProperty[0];
         }
 
         public ITagProperty[] GetScreenTags48fbf512_356d_4c3f_9eef_26f4840cc234(Object param)
         {
-            ITagProperty[] a_Tags = new ITagProperty[0]; return a_Tags;
+            return new ITagProperty[0];
         }
 
         public Object Func____a69a4b26_7e15_4e37_832e_78de6b8f3590(ITagProperty[] Dynamic_Tag_Var_For_Script, Object val, Int32 index)
@@ -742,13 +734,12 @@ namespace SmartView.CustomLogic
 
         public ITagProperty[] GetTagsa69a4b26_7e15_4e37_832e_78de6b8f3590(Object param)
         {
-            ITagProperty[] a_Tags = new ITagProperty[0];
-            return a_Tags;
+            return new ITagProperty[0];
         }
 
         public ITagProperty[] GetScreenTagsa69a4b26_7e15_4e37_832e_78de6b8f3590(Object param)
         {
-            ITagProperty[] a_Tags = new ITagProperty[0]; return a_Tags;
+            return new ITagProperty[0];
         }
 
         public Object Func____60f67031_ede7_474b_a675_f387d1b98b12(ITagProperty[] Dynamic_Tag_Var_For_Script, Object val, Int32 index)
@@ -758,13 +749,12 @@ namespace SmartView.CustomLogic
 
         public ITagProperty[] GetTags60f67031_ede7_474b_a675_f387d1b98b12(Object param)
         {
-            ITagProperty[] a_Tags = new ITagProperty[0];
-            return a_Tags;
+            return new ITagProperty[0];
         }
 
         public ITagProperty[] GetScreenTags60f67031_ede7_474b_a675_f387d1b98b12(Object param)
         {
-            ITagProperty[] a_Tags = new ITagProperty[0]; return a_Tags;
+            return new ITagProperty[0];
         }
 
         public Object Func____37ec9b80_197f_44ea_8e06_fd611a32c52a(ITagProperty[] Dynamic_Tag_Var_For_Script, Object val, Int32 index)
@@ -774,13 +764,12 @@ namespace SmartView.CustomLogic
 
         public ITagProperty[] GetTags37ec9b80_197f_44ea_8e06_fd611a32c52a(Object param)
         {
-            ITagProperty[] a_Tags = new ITagProperty[0];
-            return a_Tags;
+            return new ITagProperty[0];
         }
 
         public ITagProperty[] GetScreenTags37ec9b80_197f_44ea_8e06_fd611a32c52a(Object param)
         {
-            ITagProperty[] a_Tags = new ITagProperty[0]; return a_Tags;
+            return new ITagProperty[0];
         }
 
         public Object Func____88153188_54b9_470a_a05e_fd95a7b80b92(ITagProperty[] Dynamic_Tag_Var_For_Script, Object val, Int32 index)
@@ -790,13 +779,12 @@ namespace SmartView.CustomLogic
 
         public ITagProperty[] GetTags88153188_54b9_470a_a05e_fd95a7b80b92(Object param)
         {
-            ITagProperty[] a_Tags = new ITagProperty[0];
-            return a_Tags;
+            return new ITagProperty[0];
         }
 
         public ITagProperty[] GetScreenTags88153188_54b9_470a_a05e_fd95a7b80b92(Object param)
         {
-            ITagProperty[] a_Tags = new ITagProperty[0]; return a_Tags;
+            return new ITagProperty[0];
         }
 
         public Object Func____c4d8347e_a5a6_44f9_b744_d328bc59cb27(ITagProperty[] Dynamic_Tag_Var_For_Script, Object val, Int32 index)
@@ -806,13 +794,12 @@ namespace SmartView.CustomLogic
 
         public ITagProperty[] GetTagsc4d8347e_a5a6_44f9_b744_d328bc59cb27(Object param)
         {
-            ITagProperty[] a_Tags = new ITagProperty[0];
-            return a_Tags;
+            return new ITagProperty[0];
         }
 
         public ITagProperty[] GetScreenTagsc4d8347e_a5a6_44f9_b744_d328bc59cb27(Object param)
         {
-            ITagProperty[] a_Tags = new ITagProperty[0]; return a_Tags;
+            return new ITagProperty[0];
         }
 
         public Object Func____0e825d09_8c29_41ac_8b74_9d1d0f3c0a4a(ITagProperty[] Dynamic_Tag_Var_For_Script, Object val, Int32 index)
@@ -822,13 +809,12 @@ namespace SmartView.CustomLogic
 
         public ITagProperty[] GetTags0e825d09_8c29_41ac_8b74_9d1d0f3c0a4a(Object param)
         {
-            ITagProperty[] a_Tags = new ITagProperty[0];
-            return a_Tags;
+            return new ITagProperty[0];
         }
 
         public ITagProperty[] GetScreenTags0e825d09_8c29_41ac_8b74_9d1d0f3c0a4a(Object param)
         {
-            ITagProperty[] a_Tags = new ITagProperty[0]; return a_Tags;
+            return new ITagProperty[0];
         }
 
         public Object Func____1c453a57_20c8_4af1_b680_2f9afec0f3a2(ITagProperty[] Dynamic_Tag_Var_For_Script, Object val, Int32 index)
@@ -838,13 +824,12 @@ namespace SmartView.CustomLogic
 
         public ITagProperty[] GetTags1c453a57_20c8_4af1_b680_2f9afec0f3a2(Object param)
         {
-            ITagProperty[] a_Tags = new ITagProperty[0];
-            return a_Tags;
+            return new ITagProperty[0];
         }
 
         public ITagProperty[] GetScreenTags1c453a57_20c8_4af1_b680_2f9afec0f3a2(Object param)
         {
-            ITagProperty[] a_Tags = new ITagProperty[0]; return a_Tags;
+            return new ITagProperty[0];
         }
 
         public Object Func____dbb7c457_b8f9_4af2_9144_ea9d15c943bb(ITagProperty[] Dynamic_Tag_Var_For_Script, Object val, Int32 index)
@@ -854,13 +839,12 @@ namespace SmartView.CustomLogic
 
         public ITagProperty[] GetTagsdbb7c457_b8f9_4af2_9144_ea9d15c943bb(Object param)
         {
-            ITagProperty[] a_Tags = new ITagProperty[0];
-            return a_Tags;
+            return new ITagProperty[0];
         }
 
         public ITagProperty[] GetScreenTagsdbb7c457_b8f9_4af2_9144_ea9d15c943bb(Object param)
         {
-            ITagProperty[] a_Tags = new ITagProperty[0]; return a_Tags;
+            return new ITagProperty[0];
         }
 
         public void Button4_MouseUp(ILogicalUnit sender)
@@ -872,8 +856,7 @@ namespace SmartView.CustomLogic
 
         public ITagProperty[] GetTags874f0441_6312_4479_a746_ca66d03a632a()
         {
-            ITagProperty[] a_Tags = new ITagProperty[0];
-            return a_Tags;
+            return new ITagProperty[0];
         }
 
         public ITagProperty[] GetScreenTags874f0441_6312_4479_a746_ca66d03a632a()
@@ -903,8 +886,7 @@ namespace SmartView.CustomLogic
 
         public ITagProperty[] GetTagsbcbb9df7_1894_47bb_b706_b47ac3a1d9a9()
         {
-            ITagProperty[] a_Tags = new ITagProperty[0];
-            return a_Tags;
+            return new ITagProperty[0];
         }
 
         public ITagProperty[] GetScreenTagsbcbb9df7_1894_47bb_b706_b47ac3a1d9a9()
@@ -928,8 +910,7 @@ namespace SmartView.CustomLogic
 
         public ITagProperty[] GetTags9540de91_0ec0_4529_b163_4f2be95d2659()
         {
-            ITagProperty[] a_Tags = new ITagProperty[0];
-            return a_Tags;
+            return new ITagProperty[0];
         }
 
         public ITagProperty[] GetScreenTags9540de91_0ec0_4529_b163_4f2be95d2659()
@@ -954,8 +935,7 @@ namespace SmartView.CustomLogic
 
         public ITagProperty[] GetTags7f29409c_971a_4940_96c0_3b5a5e148074()
         {
-            ITagProperty[] a_Tags = new ITagProperty[0];
-            return a_Tags;
+            return new ITagProperty[0];
         }
 
         public ITagProperty[] GetScreenTags7f29409c_971a_4940_96c0_3b5a5e148074()
@@ -980,8 +960,7 @@ namespace SmartView.CustomLogic
 
         public ITagProperty[] GetTags64a4f1dc_6ecf_4ecf_b21a_0a67c9a840f8()
         {
-            ITagProperty[] a_Tags = new ITagProperty[0];
-            return a_Tags;
+            return new ITagProperty[0];
         }
 
         public ITagProperty[] GetScreenTags64a4f1dc_6ecf_4ecf_b21a_0a67c9a840f8()
@@ -1007,8 +986,7 @@ namespace SmartView.CustomLogic
 
         public ITagProperty[] GetTags41fa95fa_6f42_4841_8b2e_c432117e231a()
         {
-            ITagProperty[] a_Tags = new ITagProperty[0];
-            return a_Tags;
+            return new ITagProperty[0];
         }
 
         public ITagProperty[] GetScreenTags41fa95fa_6f42_4841_8b2e_c432117e231a()
@@ -1040,8 +1018,7 @@ namespace SmartView.CustomLogic
 
         public ITagProperty[] GetTagsac166700_20b5_453e_aeb8_02c11176c66b()
         {
-            ITagProperty[] a_Tags = new ITagProperty[0];
-            return a_Tags;
+            return new ITagProperty[0];
         }
 
         public ITagProperty[] GetScreenTagsac166700_20b5_453e_aeb8_02c11176c66b()
