@@ -85,16 +85,11 @@ namespace Graphics.Objects.ScriptObjects
         public Double Top { get; set; }
         public String Title { get; set; }
 
-        /// <summary>
-        /// What was last done to the window: Maximized, Minimized, Restored, Closed or Printed.
-        /// </summary>
-        public String State { get; private set; }
-
-        public void Maximize() { State = "Maximized"; }
-        public void Minimize() { State = "Minimized"; }
-        public void Restore() { State = "Restored"; }
-        public void Close() { State = "Closed"; }
-        public void Print(String title) { State = "Printed " + title; }
+        public void Maximize() { }
+        public void Minimize() { }
+        public void Restore() { }
+        public void Close() { }
+        public void Print(String title) { }
     }
 
     public class GraphicObject : IDisposable
